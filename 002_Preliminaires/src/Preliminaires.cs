@@ -1,0 +1,20 @@
+using System;
+
+namespace Preliminaires
+{
+    class Preliminaires
+    {
+        public static void Main(String[] args)
+        {
+            // Arguments evaluate left to right, so the first character prints last.
+            Console.Write("{1}\n{0}", Console.Read(), Console.Read());
+            
+            // Discards input through the newline (code 10).
+            do
+            {
+            }
+            while (Console.Read() != 10);
+            Console.Read();
+        }
+    }
+}
