@@ -13,7 +13,7 @@ namespace Boucles
             
             Console.WriteLine("Exo 2");
             Console.WriteLine("Please say ok");
-            while (Console.ReadLine() != "ok")//scanf to compare it with string ok and stop
+            while (Console.ReadLine() is not ("ok" or null))//scanf to compare it with string ok and stop, or at the end of input
             {
                 Console.WriteLine("\n\nDICTATURE OF THE PENIS\n");
                 Console.WriteLine(" ___");
@@ -27,10 +27,10 @@ namespace Boucles
             Console.WriteLine("Exo 3");
             string text;
             do
-            {//ask and take the text anyway until we say 'ok'
+            {//ask and take the text anyway until we say 'ok' or the input ends
                 Console.WriteLine("Please write 'ok'");
                 Console.WriteLine("your answer : {0}", text = Console.ReadLine());
-            } while (text != "ok");            
+            } while (text is not ("ok" or null));            
 
 
             Console.WriteLine("Exo 4");
