@@ -96,14 +96,14 @@ namespace Boucles
             Console.WriteLine("Exo 7");
             for (int z = 1; z <= 10; z++)//10 times
             {
-                int i = 1;
+                int sum = 1;
                 Console.Write("1 ");
                 for (int j = 2; j <= z; j++)
                 {
-                    i += j;
+                    sum += j;
                     Console.Write("+ {0} ", j);
                 }
-                Console.WriteLine("= {0}", i);
+                Console.WriteLine("= {0}", sum);
             }
             Console.WriteLine("Tapez sur entrée pour finir");
             Console.Read();
