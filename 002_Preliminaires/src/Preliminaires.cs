@@ -10,9 +10,6 @@ namespace Preliminaires
             Console.Write("{1}\n{0}", Console.Read(), Console.Read());
             
             // Discards input through the newline (code 10) or the end of input (-1).
-            do
-            {
-            }
             while (Console.Read() is not (10 or -1));
             Console.Read();
         }
